@@ -13,6 +13,7 @@ using NASA.PROCNASA.BackgroundTask;
 using NASA.CONSOFT.WinForms.Common.Classes;
 using RenneDor.BusinessLayer;
 using RenneDor.InfraestructureLayer;
+using CLS_gMaestraBAL = RenneDor.BusinessLayer.CLS_gMaestraBAL;
 
 namespace LanviTo.Forms
 {

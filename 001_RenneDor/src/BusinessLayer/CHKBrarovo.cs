@@ -141,8 +141,13 @@ namespace RenneDor.BusinessLayer {
 				
 			}
 
+			/// <summary>
+			/// Creates or alters the stored procedure behind GetResumenAnualDetalle: the yearly summary of the SAT header table.
+			/// </summary>
 			private void verifyDefaultStoredProcedures() {
-				
+				string m_GTableName = new NASA.CONSOFT.CoreFoundation.eBOOK.DataLayer.CLS_MAESTRA().GetHeaderTableName("gComprobanteSATENC");
+				string strSQL = "CREATE OR ALTER PROCEDURE usp_RPT_AuditaNet_ResumenAnual_Detalle @ANIO int AS " + Resources.scr_ResumenAnual.Replace("[GCOMPROBANTESSAT]", m_GTableName);
+				SqlHelper.ExecuteNonQuery(strSQL, CONFIG.SystemConnectionString, 900);
 			}
 
 			private void verifyDefaultIntegrador() {

@@ -26,13 +26,13 @@ namespace RenneDor.BusinessLayer
             NumPedimentoDAL = new CLS_UpdateNumPedimentoDAL();
         }
         /// <summary>
-        /// Always returns 1. mssg is passed by value, so any error text set in the DAL does not
-        /// reach the caller.
+        /// Always returns 1. mssg is passed by reference, so any error text set in the DAL reaches
+        /// the caller.
         /// </summary>
-        public int DataUpdate(string XMLFile, string _Version, string UUID, string mssg)
+        public int DataUpdate(string XMLFile, string _Version, string UUID, ref string mssg)
         {
             NumPedimentoDAL.BookName = this.BookName;
-            return NumPedimentoDAL.UpdateNumPedimento(XMLFile, _Version, UUID, mssg);
+            return NumPedimentoDAL.UpdateNumPedimento(XMLFile, _Version, UUID, ref mssg);
         }
         public DataTable GetYear(CLS_gMaestraInfo.FieldNames FieldsMaestra)
         {

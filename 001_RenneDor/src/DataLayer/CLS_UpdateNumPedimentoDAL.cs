@@ -47,7 +47,7 @@ namespace RenneDor.DataLayer
         /// The file is parsed as version 3.3 only when _Version is exactly "3.3"; any other value
         /// is parsed as 3.2.
         /// </summary>
-        public int UpdateNumPedimento(string XMLFile, string _Version, string UUID, string mssg)
+        public int UpdateNumPedimento(string XMLFile, string _Version, string UUID, ref string mssg)
         {
             try
             {
@@ -118,7 +118,7 @@ namespace RenneDor.DataLayer
             }
             catch (Exception ex)
             {
-                // mssg is a by-value parameter, so the caller never sees this text, and the method
+                // mssg is a by-reference parameter, so the caller sees this text; the method still
                 // returns 1 whether or not the update failed.
                 mssg = String.Format("DataUpdate:{0}", ex.Message);
             }

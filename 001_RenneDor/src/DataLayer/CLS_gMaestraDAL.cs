@@ -54,6 +54,8 @@ namespace RenneDor.DataLayer
                 return values;
             var items = new List<string>();
             var current = new StringBuilder();
+            // Whitespace inside an unquoted name (Recibos de Nómina) is kept; around it, dropped.
+            var spaces = new StringBuilder();
             bool quoted = false;
             for (int i = 0; i < values.Length; i++)
             {
@@ -65,8 +67,9 @@ namespace RenneDor.DataLayer
                     if (quoted && i + 1 < values.Length && values[i + 1] == '\'') { current.Append('\''); i++; }
                     else quoted = !quoted;
                 }
-                else if (c == ',' && !quoted) { items.Add(current.ToString()); current.Clear(); }
-                else if (quoted || !char.IsWhiteSpace(c)) current.Append(c);
+                else if (c == ',' && !quoted) { items.Add(current.ToString()); current.Clear(); spaces.Clear(); }
+                else if (quoted || !char.IsWhiteSpace(c)) { current.Append(spaces).Append(c); spaces.Clear(); }
+                else if (current.Length > 0) spaces.Append(c);
             }
             // The last item is always added, even if it is empty. A trailing comma therefore
             // yields an extra '' entry instead of being ignored.
@@ -238,12 +241,11 @@ namespace RenneDor.DataLayer
                     // after it. Any column added after this point must keep that comma chain
                     // intact.
                     sqlquery.AppendLine(string.Format("DET.NumeroPedimento,"));
-                    // When IncludeXML is true, this line starts with a comma and follows the
-                    // trailing comma of the previous line, which gives two commas in a row in the
-                    // select list.
+                    // When IncludeXML is true, this line follows the trailing comma of the previous
+                    // line and ends with its own, so the fuel-statement columns still follow a comma.
                     if (IncludeXML)
                     {
-                        sqlquery.AppendLine(string.Format(",MAESTRA.{0}", FieldName.XML));
+                        sqlquery.AppendLine(string.Format("MAESTRA.{0},", FieldName.XML));
                     }
 
                     // These columns carry an ECC suffix so they cannot clash with the header's own
