@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -45,21 +46,38 @@ namespace Brarovo.Tests
         }
     }
 
-    /// <summary>Runs window code on a thread of its own, as the host's UI thread, and pumps its messages.</summary>
+    /// <summary>Runs window code on one thread of its own, as the host's UI thread, and pumps its messages.
+    /// One thread serves every test: Windows Forms posts to the thread that first made a synchronization context.</summary>
     public static class Ui
     {
+        private static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            var thread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                foreach (var action in Work.GetConsumingEnumerable()) action();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
         public static void Run(Action action)
         {
             Exception error = null;
-            var thread = new Thread(() =>
+            var done = new ManualResetEventSlim();
+            Work.Add(() =>
             {
                 try { action(); }
                 catch (Exception ex) { error = ex; }
-                finally { foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose(); }
+                finally
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+                    done.Set();
+                }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+            done.Wait();
             if (error != null) throw new Exception(error.Message, error);
         }
 
