@@ -90,24 +90,43 @@ namespace Brarovo.Tests
             });
         }
 
+        /// <summary>Presses the year button and closes the message box that it shows; returns that box.</summary>
+        private static Form PressYearForMessage(xANR100011 form, string year, Func<bool> done)
+        {
+            Form message = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                message = message ?? Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Text == "Información");
+                message?.Close();
+            };
+            timer.Start();
+            PressYear(form, year);
+            Ui.PumpUntil(() => message != null && done());
+            timer.Stop();
+            return message;
+        }
+
         [Fact]
         public void NonNumericYearShowsAMessageAndLoadsNothing()
         {
             WithForm(form =>
             {
-                Form message = null;
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
-                {
-                    message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Text == "Información");
-                    message?.Close();
-                };
-                timer.Start();
-                PressYear(form, "dos mil");
-                timer.Stop();
-
-                Assert.NotNull(message);
+                Assert.NotNull(PressYearForMessage(form, "dos mil", () => true));
                 Assert.Empty(Grid(form).Rows.Cast<DataGridViewRow>());
+            });
+        }
+
+        [Fact]
+        public void FailingLoadShowsItsMessageAndGivesTheControlsBack()
+        {
+            Db.Exec("DELETE FROM StoredProcedures");
+            WithForm(form =>
+            {
+                PressYearForMessage(form, "2025", () => form.RibbonControl.Enabled && !form.Controls.OfType<CTRL_LoadingSplash>().Any());
+
+                Assert.Empty(Grid(form).Rows.Cast<DataGridViewRow>());
+                Assert.True(Ui.Field<ButtonEdit>(form, "Año2ButtonEdit").Enabled);
             });
         }
 

@@ -88,7 +88,7 @@ namespace NASA.PROCNASA.DataAccess
 
         /// <summary>Rewrites the SQL Server forms: #temp tables, if/select 1/else select 0, statements on lines of their own,
         /// and declared variables (run as one PL/pgSQL DO block).</summary>
-        public static string Translate(string sql)
+        private static string Translate(string sql)
         {
             sql = Regex.Replace(sql, @"\binto\s+#(\w+)", "INTO TEMP TABLE $1", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"#(\w+)", "$1");
