@@ -13,7 +13,6 @@ namespace DevExpress.XtraWaitForm
             ShowInTaskbar = false;
             ControlBox = false;
         }
-        public virtual void SetCaption(string caption) { Text = caption; }
         public virtual void SetDescription(string description) { }
     }
 }

@@ -12,7 +12,6 @@ namespace DevExpress.Utils
     public class AppearanceObject
     {
         public Color ForeColor { get; set; } = Color.Empty;
-        public Color BackColor { get; set; } = Color.Empty;
     }
 
     public class SerializableAppearanceObject : AppearanceObject { }
