@@ -115,9 +115,11 @@ namespace Brarovo.Tests
             Db.Maestra("Recibos de Nómina");
             Db.Maestra("Proveedores");
             Db.Maestra("Proveedores", sucursal: "NTE");
-            Db.Maestra("Clientes", mes: "02");
+            int february = Db.Maestra("Clientes", mes: "02");
+            // February's SAT header is laid first, so the client's header has another NUM_DOC than its record.
+            int other = (int)Db.Exec("INSERT INTO gComprobanteSATENC (IdgMaestraSAT) VALUES (@p0) RETURNING NUM_DOC", february);
             int header = (int)Db.Exec("INSERT INTO gComprobanteSATENC (IdgMaestraSAT) VALUES (@p0) RETURNING NUM_DOC", client);
-            Db.Exec("INSERT INTO gComprobanteSATDET (NUM_DOC, NumeroPedimento) VALUES (@p0, '21 47 3807 1000001'), (@p0, '99')", header);
+            Db.Exec("INSERT INTO gComprobanteSATDET (NUM_DOC, NumeroPedimento) VALUES (@p0, '21 47 3807 1000001'), (@p0, '99'), (@p1, '88')", header, other);
         }
 
         [Fact]
@@ -130,6 +132,7 @@ namespace Brarovo.Tests
             Assert.Equal(6, list.Count);
             Assert.All(list.Where(r => r.uuid == "U1"), r => Assert.Equal("21 47 3807 1000001", r.NumeroPedimento));
             Assert.Equal(2, list.Count(r => r.uuid == "U1"));
+            Assert.All(list.Where(r => r.uuid != "U1"), r => Assert.Null(r.NumeroPedimento));
             Assert.All(list, r => Assert.Equal("<xml/>", r.XML));
             Assert.Equal("i", list[0].TipoComprobante);
         }

@@ -254,7 +254,7 @@ namespace RenneDor.DataLayer
                     // The fuel-statement join matches on the UUID alone. A UUID with several
                     // statement lines repeats the record once per line.
                     sqlquery.AppendLine(string.Format(@"FROM {0} Maestra
-                        LEFT JOIN  #temp2 DET on DET.num_doc=Maestra.num_doc
+                        LEFT JOIN  #temp2 DET on DET.IdgMaestraSAT=Maestra.num_doc
                         LEFT OUTER JOIN {8} ECCombustible ON ECCombustible.UUID=Maestra.{9}
                         WHERE (MAESTRA.NUM_DOC > 0) AND ({4} = '{2}') AND ({3} = '{1}') AND ({5} IN ({6})){7} ",
                         HeaderTableName,
@@ -424,7 +424,7 @@ namespace RenneDor.DataLayer
                     // The filter must stay the same as the #tempenc step so that the import
                     // numbers line up with the returned rows.
                     sqlquery.AppendLine(string.Format(
-                        "FROM {0}  Maestra  LEFT JOIN  #temp2 DET on DET.num_doc=Maestra.num_doc WHERE (Maestra.NUM_DOC > 0) AND ({4} = '{2}') AND ({3} = '{1}') AND ({5} IN ({6})){7} ",
+                        "FROM {0}  Maestra  LEFT JOIN  #temp2 DET on DET.IdgMaestraSAT=Maestra.num_doc WHERE (Maestra.NUM_DOC > 0) AND ({4} = '{2}') AND ({3} = '{1}') AND ({5} IN ({6})){7} ",
                         HeaderTableName, SqlText(Mes), Anio.ToString(), FieldName.Mes, FieldName.Año,
                         FieldName.Origen, Origen, queryOrigen));
                     sqlquery.AppendLine(string.Format("DROP TABLE  #tempenc "));
