@@ -229,7 +229,7 @@ namespace Brarovo.Tests
             Db.Reset();
             string mssg = "";
 
-            Assert.Equal(1, new CLS_UpdateNumPedimentoBAL { BookName = "gComprobanteSATENC" }.DataUpdate("/nonexistent/cfdi.xml", "3.3", "U1", ref mssg));
+            Assert.Equal(0, new CLS_UpdateNumPedimentoBAL { BookName = "gComprobanteSATENC" }.DataUpdate("/nonexistent/cfdi.xml", "3.3", "U1", ref mssg));
             Assert.StartsWith("DataUpdate:", mssg);
         }
 

@@ -117,6 +117,9 @@ namespace RenneDor.BusinessLayer {
 					if(SqlHelper.CHKConnections != null){
 						Connections.CloseWithRollBack();
 					}
+					if(SplashScreenManager.Default != null && SplashScreenManager.Default.IsSplashFormVisible){
+						SplashScreenManager.CloseForm();
+					}
 					
 					throw new Exception(string.Format("ExecuteAssemblyBookStructure: {0}", ex.Message));
 				}

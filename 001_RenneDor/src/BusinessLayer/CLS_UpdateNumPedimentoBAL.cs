@@ -26,8 +26,8 @@ namespace RenneDor.BusinessLayer
             NumPedimentoDAL = new CLS_UpdateNumPedimentoDAL();
         }
         /// <summary>
-        /// Always returns 1. mssg is passed by reference, so any error text set in the DAL reaches
-        /// the caller.
+        /// Returns 1, or 0 when the update failed. mssg is passed by reference, so any error text set
+        /// in the DAL reaches the caller.
         /// </summary>
         public int DataUpdate(string XMLFile, string _Version, string UUID, ref string mssg)
         {

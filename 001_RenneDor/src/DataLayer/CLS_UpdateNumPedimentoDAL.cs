@@ -118,9 +118,10 @@ namespace RenneDor.DataLayer
             }
             catch (Exception ex)
             {
-                // mssg is a by-reference parameter, so the caller sees this text; the method still
-                // returns 1 whether or not the update failed.
+                // mssg is a by-reference parameter, so the caller sees this text, and 0 tells it
+                // that the update failed.
                 mssg = String.Format("DataUpdate:{0}", ex.Message);
+                return 0;
             }
             return 1;
         }
