@@ -937,7 +937,7 @@ namespace LanviTo.Forms
             this.Name = "xANR100011";
             this.Text = "Resumen anual SAT";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.xANR100011_FormClosing);
-            this.Load += new System.EventHandler(this.xANR100010_Load);
+            this.Load += new System.EventHandler(this.xANR100011_Load);
             ((System.ComponentModel.ISupportInitialize)(this.RibbonControl)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ClientPanel)).EndInit();
             this.ClientPanel.ResumeLayout(false);

@@ -45,7 +45,7 @@ namespace LanviTo.Forms
 
         #region [---Eventos del formulario---]
 
-        private void xANR100010_Load(object sender, EventArgs e)
+        private void xANR100011_Load(object sender, EventArgs e)
         {
             try
             {
