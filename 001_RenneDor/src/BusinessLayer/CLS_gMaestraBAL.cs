@@ -32,7 +32,6 @@ namespace RenneDor.BusinessLayer {
 			public string Satellite { get; set; }
 			public CLS_gMaestraBAL():base () {
 					m_gMaestraDAL = new RenneDor.DataLayer.CLS_gMaestraDAL();
-					this.GMaestraDAL = m_gMaestraDAL;
 			}
 			/// <summary>
 			/// Origen defaults to a comma-separated list of the three invoice origins; Satellite is

@@ -310,8 +310,8 @@ namespace RenneDor.DataLayer
                 HeaderTableName = _CLS_MAESTRA.GetHeaderTableName(string.IsNullOrWhiteSpace(Satellite) ? BookName : Satellite);
                 var tablecomplementos = _CLS_MAESTRA.GetHeaderTableName("gComprobanteSATENC");
                 var tablecomplementosDet = _CLS_MAESTRA.GetDetailTableName("gComprobanteSATENC");
-                // tablerecibos is resolved here but is not used in this query.
-                var tablerecibos = _CLS_MAESTRA.GetHeaderTableName("gRecibosSAT");
+                // The return value is discarded, and gRecibosSAT is not used in this query.
+                _CLS_MAESTRA.GetHeaderTableName("gRecibosSAT");
                 Origen = SqlTextList(Origen);
                 var sqlquery = new StringBuilder();
                 if (!string.IsNullOrEmpty(HeaderTableName))
