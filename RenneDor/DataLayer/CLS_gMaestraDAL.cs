@@ -122,7 +122,7 @@ namespace RenneDor.DataLayer
                 {
                     // Client and payroll rows are filtered by series, and supplier rows by branch.
                     // The two predicates are built separately and combined with OR below.
-                    var queryOrigenClientesProveedores = string.Format("Maestra.{0} IN ('Clientes','Recibos de Nómina')", FieldName.Origen);
+                    var queryOrigenClientesNomina = string.Format("Maestra.{0} IN ('Clientes','Recibos de Nómina')", FieldName.Origen);
                     var queryOrigenProveedores = string.Format("Maestra.{0} = 'Proveedores'", FieldName.Origen);
 
                     // The series filter applies only when the aud_userserie block is active ('A')
@@ -132,7 +132,7 @@ namespace RenneDor.DataLayer
                         $"if exists(select cve_bloq from dbconf_bloq where des_bloq = 'aud_userserie' and Estatus = 'A') and exists(select num_doc from Aud_UserSerie where AsignadoAUsuario = '{SqlText(gUsuario.Iniciales)}' and num_doc > 0) select 1; else select 0;",
                         CONFIG.SystemConnectionString) > 0)
                     {
-                        queryOrigenClientesProveedores += String.Format(
+                        queryOrigenClientesNomina += String.Format(
                             " and Maestra.{0} in (select UserSerie.Serie from Aud_UserSerie UserSerie where UserSerie.AsignadoAusuario = '{1}' and UserSerie.num_doc > 0)",
                             FieldName.Serie, SqlText(gUsuario.Iniciales));
 
@@ -160,7 +160,7 @@ namespace RenneDor.DataLayer
                     // Both predicates must stay in parentheses inside the outer OR. Otherwise the
                     // added "and ... in (...)" would bind across the OR and change which rows
                     // pass.
-                    string queryOrigen = string.Format(" AND (({0}) or ({1}))", queryOrigenProveedores, queryOrigenClientesProveedores);
+                    string queryOrigen = string.Format(" AND (({0}) or ({1}))", queryOrigenProveedores, queryOrigenClientesNomina);
 
 
 
@@ -316,14 +316,14 @@ namespace RenneDor.DataLayer
                 var sqlquery = new StringBuilder();
                 if (!string.IsNullOrEmpty(HeaderTableName))
                 {
-                    var queryOrigenClientesProveedores = string.Format("Maestra.{0} IN ('Clientes','Recibos de Nómina')", FieldName.Origen);
+                    var queryOrigenClientesNomina = string.Format("Maestra.{0} IN ('Clientes','Recibos de Nómina')", FieldName.Origen);
                     var queryOrigenProveedores = string.Format("Maestra.{0} = 'Proveedores'", FieldName.Origen);
 
                     if ((int) SqlHelper.ExecuteScalar(
                         $"if exists(select cve_bloq from dbconf_bloq where des_bloq = 'aud_userserie' and Estatus = 'A') and exists(select num_doc from Aud_UserSerie where AsignadoAUsuario = '{SqlText(gUsuario.Iniciales)}' and num_doc > 0) select 1; else select 0;",
                         CONFIG.SystemConnectionString) > 0)
                     {
-                        queryOrigenClientesProveedores += String.Format(
+                        queryOrigenClientesNomina += String.Format(
                             " and Maestra.{0} in (select UserSerie.Serie from Aud_UserSerie UserSerie where UserSerie.AsignadoAusuario = '{1}' and UserSerie.num_doc > 0)",
                             FieldName.Serie, SqlText(gUsuario.Iniciales));
 
@@ -345,7 +345,7 @@ namespace RenneDor.DataLayer
                     }
 
                     string queryOrigen = string.Format(" AND (({0}) or ({1}))", queryOrigenProveedores,
-                                                        queryOrigenClientesProveedores);
+                                                        queryOrigenClientesNomina);
 
 
 
